@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Media;
+using TrickShotGameLibrary;
+using Xunit;
+
+public class GameAssetsTests
+{
+    /// <summary>Records each Load call as "Type:path" and returns no asset.</summary>
+    class RecordingContent : ContentManager
+    {
+        public readonly List<string> Requests = new List<string>();
+
+        public RecordingContent() : base(new GameServiceContainer()) { }
+
+        public override T Load<T>(string assetName)
+        {
+            Requests.Add(typeof(T).Name + ":" + assetName);
+            return default(T);
+        }
+    }
+
+    static T Entry<T>(string name, bool onDemand = false) where T : AssetBase, new()
+    {
+        return new T { name = name, path = "Content/" + name, onDemand = onDemand };
+    }
+
+    static GameAssets Manifest()
+    {
+        return new GameAssets
+        {
+            GameFont = new[] { Entry<GameFont>("font"), Entry<GameFont>("bigFont", true) },
+            GameTexture = new[] { Entry<GameTexture>("menu"), Entry<GameTexture>("later", true) },
+            EntityTexture = new[] { Entry<EntityTexture>("ball") },
+            GameSound = new[] { Entry<GameSound>("click") },
+            EntitySound = new[] { Entry<EntitySound>("bounce") },
+            GameSong = new[] { Entry<GameSong>("theme"), Entry<GameSong>("credits", true) },
+        };
+    }
+
+    [Fact]
+    public void Load_LoadsEachEntryNotOnDemandByPathAndKeysItByName()
+    {
+        GameAssets assets = Manifest();
+        var content = new RecordingContent();
+
+        Assert.True(assets.Load(content));
+
+        Assert.Equal(new[]
+        {
+            "SpriteFont:Content/font", "Texture2D:Content/menu", "Texture2D:Content/ball",
+            "SoundEffect:Content/click", "SoundEffect:Content/bounce", "Song:Content/theme",
+        }, content.Requests);
+        Assert.Equal(new[] { "font" }, assets.GameFonts.Keys);
+        Assert.Equal(new[] { "menu" }, assets.GameTextures.Keys);
+        Assert.Equal(new[] { "ball" }, assets.EntityTextures.Keys);
+        Assert.Equal(new[] { "click" }, assets.GameSounds.Keys);
+        Assert.Equal(new[] { "bounce" }, assets.EntitySounds.Keys);
+        Assert.Equal(new[] { "theme" }, assets.GameSongs.Keys);
+
+        var loaded = new AssetBase[] { assets.GameFont[0], assets.GameTexture[0], assets.EntityTexture[0],
+            assets.GameSound[0], assets.EntitySound[0], assets.GameSong[0] };
+        Assert.All(loaded, a => Assert.True(a.isLoaded));
+        Assert.False(assets.GameFont[1].isLoaded);
+        Assert.False(assets.GameTexture[1].isLoaded);
+        Assert.False(assets.GameSong[1].isLoaded);
+    }
+
+    [Fact]
+    public void Load_ThrowsOnARepeatedName()
+    {
+        GameAssets assets = Manifest();
+        assets.EntitySound = new[] { Entry<EntitySound>("bounce"), Entry<EntitySound>("bounce") };
+
+        Assert.Throws<ArgumentException>(() => assets.Load(new RecordingContent()));
+    }
+}
