@@ -35,9 +35,9 @@ public class GameAssetsTests
         {
             GameFont = new[] { Entry<GameFont>("font"), Entry<GameFont>("bigFont", true) },
             GameTexture = new[] { Entry<GameTexture>("menu"), Entry<GameTexture>("later", true) },
-            EntityTexture = new[] { Entry<EntityTexture>("ball") },
-            GameSound = new[] { Entry<GameSound>("click") },
-            EntitySound = new[] { Entry<EntitySound>("bounce") },
+            EntityTexture = new[] { Entry<EntityTexture>("ball"), Entry<EntityTexture>("wall", true) },
+            GameSound = new[] { Entry<GameSound>("click"), Entry<GameSound>("cheer", true) },
+            EntitySound = new[] { Entry<EntitySound>("bounce"), Entry<EntitySound>("thud", true) },
             GameSong = new[] { Entry<GameSong>("theme"), Entry<GameSong>("credits", true) },
         };
     }
@@ -62,12 +62,10 @@ public class GameAssetsTests
         Assert.Equal(new[] { "bounce" }, assets.EntitySounds.Keys);
         Assert.Equal(new[] { "theme" }, assets.GameSongs.Keys);
 
-        var loaded = new AssetBase[] { assets.GameFont[0], assets.GameTexture[0], assets.EntityTexture[0],
-            assets.GameSound[0], assets.EntitySound[0], assets.GameSong[0] };
-        Assert.All(loaded, a => Assert.True(a.isLoaded));
-        Assert.False(assets.GameFont[1].isLoaded);
-        Assert.False(assets.GameTexture[1].isLoaded);
-        Assert.False(assets.GameSong[1].isLoaded);
+        var lists = new AssetBase[][] { assets.GameFont, assets.GameTexture, assets.EntityTexture,
+            assets.GameSound, assets.EntitySound, assets.GameSong };
+        Assert.All(lists, list => Assert.True(list[0].isLoaded));
+        Assert.All(lists, list => Assert.False(list[1].isLoaded));
     }
 
     [Fact]
