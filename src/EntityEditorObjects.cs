@@ -20,16 +20,16 @@ namespace TrickShotGameLibrary
         {
             if (Entities == null) return null;
 
-            string[] sortedNames = new string[Entities.Count];
+            string[] names = new string[Entities.Count];
 
-            for (int g = 0; g < sortedNames.Length; g++)
+            for (int i = 0; i < names.Length; i++)
             {
-                sortedNames[g] = (Entities[g].Name + " (" +
-                    Entities[g].Count.ToString() + " of " +
-                    Entities[g].Max.ToString() + ")");
+                names[i] = (Entities[i].Name + " (" +
+                    Entities[i].Count.ToString() + " of " +
+                    Entities[i].Max.ToString() + ")");
             }
 
-            return sortedNames;
+            return names;
         }
     }
 
