@@ -23,8 +23,7 @@ namespace TrickShotGameLibrary
 
             for (int c = 0; c < LevelDefinitions.Count; c++)
             {
-                string name = TruncateName(LevelDefinitions[c].Name, maxLength);
-                names[c] = name;
+                names[c] = TruncateName(LevelDefinitions[c].Name, maxLength);
             }
 
             return names;
